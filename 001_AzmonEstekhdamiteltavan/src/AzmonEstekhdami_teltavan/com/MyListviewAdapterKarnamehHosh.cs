@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+using SQLite;
+using AzmonEstekhdami_teltavan.com;
+
+namespace AzmonEstekhdami_teltavan.com
+{
+	/// <summary>
+	/// Adapter that shows the saved Hosh result sheets, with only the overall totals and no
+	/// per-topic counts. The list is kept by reference.
+	/// </summary>
+	class MyListviewAdapterKarnamehHosh : BaseAdapter<tblKarnamehHosh>
+	{
+		private List<tblKarnamehHosh> mItems;
+		private Context mContext;
+
+		public MyListviewAdapterKarnamehHosh(Context context, List<tblKarnamehHosh> items) 
+		{
+			mItems = items;
+			mContext = context;
+		}
+		public override int Count 
+		{
+			get { return mItems.Count; }
+		}
+
+		/// <summary>
+		/// Returns the position, not the database Id.
+		/// </summary>
+		public override long GetItemId(int position)
+		{
+			return position;
+		}
+
+		public override tblKarnamehHosh this[int position]
+		{
+			get { return mItems[position]; }
+		}
+
+		public override View GetView(int position, View convertView, ViewGroup parent)
+		{
+			View row = convertView;
+			// A recycled row is reused, and every field below is reassigned.
+			if (row == null)
+			{
+				row = LayoutInflater.From(mContext).Inflate(Resource.Layout.ListViewKarnameh_Hoosh, null, false);
+			}
+			TextView txtvId = row.FindViewById<TextView>(Resource.Id.ListvKarname_Id);
+			txtvId.Text = mItems[position].Id.ToString();
+			TextView txtModat = row.FindViewById<TextView>(Resource.Id.ListvKarname_ModatZaman);
+			txtModat.Text = mItems[position].ModatZaman;
+			TextView txtTarikh = row.FindViewById<TextView>(Resource.Id.ListvKarname_TarikhAzmoon);
+			txtTarikh.Text = mItems[position].TarikhAzmon;
+			TextView txtTedadSoal = row.FindViewById<TextView>(Resource.Id.ListvKarname_TedadSoalat);
+			txtTedadSoal.Text = mItems[position].TedadSoalat.ToString();
+			TextView txtTedadTrue = row.FindViewById<TextView>(Resource.Id.ListvKarname_TedadTrue);
+			txtTedadTrue.Text = mItems[position].TedadTrue.ToString();
+			TextView txtTedadFalse = row.FindViewById<TextView>(Resource.Id.ListvKarname_TedadFalse);
+			txtTedadFalse.Text = mItems[position].TedadFalse.ToString();
+			TextView txtKolliDarsad = row.FindViewById<TextView>(Resource.Id.ListvKarname_DarsadKolli);
+			// "F" gives fixed-point text with the culture's default decimals, for example 50.5 as
+			// 50.50.
+			txtKolliDarsad.Text = mItems[position].DarsadKolli.ToString("F");
+			Button btnDelete = row.FindViewById<Button>(Resource.Id.ListvKarname_btnDelete);
+			// The Id is read from txtvId at click time, so it matches the item last bound to this
+			// row.
+			btnDelete.Click += (param0, param1) =>
+			{
+				try
+				{
+					String dbPath2 = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "Karnameh.db");
+					var dbConnection2 = new SQLiteConnection(dbPath2);
+					// A non-numeric Id or a missing record throws here. The catch then skips the
+					// toast and the hiding of the button.
+					var LostItem = dbConnection2.Get<tblKarnamehHosh>(int.Parse(txtvId.Text));
+					dbConnection2.Delete(LostItem);
+					Toast.MakeText(mContext, "Delete Successfuly ...", ToastLength.Short).Show();
+					Button btnDelete2 = row.FindViewById<Button>(Resource.Id.ListvKarname_btnDelete);
+					// The item stays in mItems and its row stays in the list.
+					btnDelete2.Visibility = ViewStates.Gone; 
+				}
+				catch (Exception)
+				{
+					
+				}
+			};
+
+			return row;
+		}
+	}
+}
