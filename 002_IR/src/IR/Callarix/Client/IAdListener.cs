@@ -262,3 +262,23 @@ namespace IR.Callarix.Client {
 		}
 	}
 }
+
+namespace IR.Callarix.Client {
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='ir.callarix.client']/interface[@name='AdListener']"
+	[Register ("ir/callarix/client/AdListener", "", "IR.Callarix.Client.IAdListenerInvoker")]
+	public partial interface IAdListener : global::Android.Runtime.IJavaObject {
+
+		[Register ("onAdFailedToLoad", "()V", "GetOnAdFailedToLoadHandler:IR.Callarix.Client.IAdListenerInvoker, IR.Callarix")]
+		void OnAdFailedToLoad ();
+
+		[Register ("onAdLoaded", "()V", "GetOnAdLoadedHandler:IR.Callarix.Client.IAdListenerInvoker, IR.Callarix")]
+		void OnAdLoaded ();
+
+		[Register ("onMessageReceive", "(Lorg/json/JSONObject;)V", "GetOnMessageReceive_Lorg_json_JSONObject_Handler:IR.Callarix.Client.IAdListenerInvoker, IR.Callarix")]
+		void OnMessageReceive (global::Org.Json.JSONObject p0);
+
+		[Register ("onRemoveAdsRequested", "()V", "GetOnRemoveAdsRequestedHandler:IR.Callarix.Client.IAdListenerInvoker, IR.Callarix")]
+		void OnRemoveAdsRequested ();
+	}
+}
