@@ -12,6 +12,7 @@ using SQLite;
 using Xamarin.InAppBilling;
 using IR.Callarix.Client;
 using Java.Security;
+using TestEstekhdamiApp;
 
 namespace AzmonEstekhdami_teltavan.com
 {

@@ -9,6 +9,7 @@ using Android.Widget;
 using SQLite;
 using System.IO;
 using Java.Security;
+using TestEstekhdamiApp;
 
 namespace AzmonEstekhdami_teltavan.com
 {

@@ -5,6 +5,7 @@ using Android.Views;
 using Android.Widget;
 using SQLite;
 using AzmonEstekhdami_teltavan.com;
+using TestEstekhdamiApp;
 
 namespace AzmonEstekhdami_teltavan.com
 {

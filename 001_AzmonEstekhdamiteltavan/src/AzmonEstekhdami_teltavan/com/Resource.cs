@@ -17,6 +17,12 @@ namespace AzmonEstekhdami_teltavan.com {
 		
 		public class Animation {
 			
+			// aapt resource value: 0x7f040001
+			public const int animation = 2130968577;
+			
+			// aapt resource value: 0x7f040002
+			public const int AnimationRight = 2130968578;
+			
 			// aapt resource value: 0x7f040000
 			public const int fade_in = 2130968576;
 			
@@ -43,6 +49,12 @@ namespace AzmonEstekhdami_teltavan.com {
 			// aapt resource value: 0x7f020000
 			public const int aboutUs32 = 2130837504;
 			
+			// aapt resource value: 0x7f020013
+			public const int action_bar_bg = 2130837523;
+			
+			// aapt resource value: 0x7f020014
+			public const int background_actionbar = 2130837524;
+			
 			// aapt resource value: 0x7f020001
 			public const int BackgroundActionBar = 2130837505;
 			
@@ -64,6 +76,9 @@ namespace AzmonEstekhdami_teltavan.com {
 			// aapt resource value: 0x7f020007
 			public const int BackgroundSoalat = 2130837511;
 			
+			// aapt resource value: 0x7f020015
+			public const int Button_Gold = 2130837525;
+			
 			// aapt resource value: 0x7f020008
 			public const int custom_btn_genoa = 2130837512;
 			
@@ -79,8 +94,17 @@ namespace AzmonEstekhdami_teltavan.com {
 			// aapt resource value: 0x7f02000c
 			public const int FalsePic = 2130837516;
 			
+			// aapt resource value: 0x7f020016
+			public const int ic_menu_share = 2130837526;
+			
 			// aapt resource value: 0x7f02000d
 			public const int Icon = 2130837517;
+			
+			// aapt resource value: 0x7f020017
+			public const int icon = 2130837527;
+			
+			// aapt resource value: 0x7f020018
+			public const int icon_gears = 2130837528;
 			
 			// aapt resource value: 0x7f02000e
 			public const int JustBorer = 2130837518;
@@ -106,6 +130,207 @@ namespace AzmonEstekhdami_teltavan.com {
 		}
 		
 		public class Id {
+			
+			// aapt resource value: 0x7f0800a7
+			public const int BtnShowKarnameh = 2131230887;
+			
+			// aapt resource value: 0x7f0800a8
+			public const int ListViewShowKarnameh = 2131230888;
+			
+			// aapt resource value: 0x7f0800a9
+			public const int ListvKarname_DarsadKolli = 2131230889;
+			
+			// aapt resource value: 0x7f0800aa
+			public const int ListvKarname_Id = 2131230890;
+			
+			// aapt resource value: 0x7f0800ab
+			public const int ListvKarname_ModatZaman = 2131230891;
+			
+			// aapt resource value: 0x7f0800ac
+			public const int ListvKarname_TarikhAzmoon = 2131230892;
+			
+			// aapt resource value: 0x7f0800ad
+			public const int ListvKarname_TedadFalse = 2131230893;
+			
+			// aapt resource value: 0x7f0800ae
+			public const int ListvKarname_TedadFalseA = 2131230894;
+			
+			// aapt resource value: 0x7f0800af
+			public const int ListvKarname_TedadFalseAsami = 2131230895;
+			
+			// aapt resource value: 0x7f0800b0
+			public const int ListvKarname_TedadFalseBorhan = 2131230896;
+			
+			// aapt resource value: 0x7f0800b1
+			public const int ListvKarname_TedadFalseDB = 2131230897;
+			
+			// aapt resource value: 0x7f0800b2
+			public const int ListvKarname_TedadFalseEDini = 2131230898;
+			
+			// aapt resource value: 0x7f0800b3
+			public const int ListvKarname_TedadFalseEO = 2131230899;
+			
+			// aapt resource value: 0x7f0800b4
+			public const int ListvKarname_TedadFalseET = 2131230900;
+			
+			// aapt resource value: 0x7f0800b5
+			public const int ListvKarname_TedadFalseEjtemaei = 2131230901;
+			
+			// aapt resource value: 0x7f0800b6
+			public const int ListvKarname_TedadFalseExcel = 2131230902;
+			
+			// aapt resource value: 0x7f0800b7
+			public const int ListvKarname_TedadFalseFell = 2131230903;
+			
+			// aapt resource value: 0x7f0800b8
+			public const int ListvKarname_TedadFalseGhanon = 2131230904;
+			
+			// aapt resource value: 0x7f0800b9
+			public const int ListvKarname_TedadFalseGhorani = 2131230905;
+			
+			// aapt resource value: 0x7f0800ba
+			public const int ListvKarname_TedadFalseJF = 2131230906;
+			
+			// aapt resource value: 0x7f0800bb
+			public const int ListvKarname_TedadFalseJomelat = 2131230907;
+			
+			// aapt resource value: 0x7f0800bc
+			public const int ListvKarname_TedadFalseM = 2131230908;
+			
+			// aapt resource value: 0x7f0800bd
+			public const int ListvKarname_TedadFalseMaad = 2131230909;
+			
+			// aapt resource value: 0x7f0800be
+			public const int ListvKarname_TedadFalseOS = 2131230910;
+			
+			// aapt resource value: 0x7f0800bf
+			public const int ListvKarname_TedadFalsePP = 2131230911;
+			
+			// aapt resource value: 0x7f0800c0
+			public const int ListvKarname_TedadFalseR = 2131230912;
+			
+			// aapt resource value: 0x7f0800c1
+			public const int ListvKarname_TedadFalseSD = 2131230913;
+			
+			// aapt resource value: 0x7f0800c2
+			public const int ListvKarname_TedadFalseSefaat = 2131230914;
+			
+			// aapt resource value: 0x7f0800c3
+			public const int ListvKarname_TedadFalseSefat = 2131230915;
+			
+			// aapt resource value: 0x7f0800c4
+			public const int ListvKarname_TedadFalseSiasi = 2131230916;
+			
+			// aapt resource value: 0x7f0800c5
+			public const int ListvKarname_TedadFalseTarikh = 2131230917;
+			
+			// aapt resource value: 0x7f0800c6
+			public const int ListvKarname_TedadFalseVajeGan = 2131230918;
+			
+			// aapt resource value: 0x7f0800c7
+			public const int ListvKarname_TedadFalseWeb = 2131230919;
+			
+			// aapt resource value: 0x7f0800c8
+			public const int ListvKarname_TedadFalseZaman = 2131230920;
+			
+			// aapt resource value: 0x7f0800c9
+			public const int ListvKarname_TedadFalsewoRD = 2131230921;
+			
+			// aapt resource value: 0x7f0800ca
+			public const int ListvKarname_TedadSoalat = 2131230922;
+			
+			// aapt resource value: 0x7f0800cb
+			public const int ListvKarname_TedadTrue = 2131230923;
+			
+			// aapt resource value: 0x7f0800cc
+			public const int ListvKarname_TedadTrueA = 2131230924;
+			
+			// aapt resource value: 0x7f0800cd
+			public const int ListvKarname_TedadTrueAsami = 2131230925;
+			
+			// aapt resource value: 0x7f0800ce
+			public const int ListvKarname_TedadTrueBorhan = 2131230926;
+			
+			// aapt resource value: 0x7f0800cf
+			public const int ListvKarname_TedadTrueDB = 2131230927;
+			
+			// aapt resource value: 0x7f0800d0
+			public const int ListvKarname_TedadTrueEDini = 2131230928;
+			
+			// aapt resource value: 0x7f0800d1
+			public const int ListvKarname_TedadTrueET = 2131230929;
+			
+			// aapt resource value: 0x7f0800d2
+			public const int ListvKarname_TedadTrueEjtemaei = 2131230930;
+			
+			// aapt resource value: 0x7f0800d3
+			public const int ListvKarname_TedadTrueExcel = 2131230931;
+			
+			// aapt resource value: 0x7f0800d4
+			public const int ListvKarname_TedadTrueFell = 2131230932;
+			
+			// aapt resource value: 0x7f0800d5
+			public const int ListvKarname_TedadTrueGhanon = 2131230933;
+			
+			// aapt resource value: 0x7f0800d6
+			public const int ListvKarname_TedadTrueGhorani = 2131230934;
+			
+			// aapt resource value: 0x7f0800d7
+			public const int ListvKarname_TedadTrueJF = 2131230935;
+			
+			// aapt resource value: 0x7f0800d8
+			public const int ListvKarname_TedadTrueJomelat = 2131230936;
+			
+			// aapt resource value: 0x7f0800d9
+			public const int ListvKarname_TedadTrueM = 2131230937;
+			
+			// aapt resource value: 0x7f0800da
+			public const int ListvKarname_TedadTrueMaad = 2131230938;
+			
+			// aapt resource value: 0x7f0800db
+			public const int ListvKarname_TedadTrueOS = 2131230939;
+			
+			// aapt resource value: 0x7f0800dc
+			public const int ListvKarname_TedadTruePP = 2131230940;
+			
+			// aapt resource value: 0x7f0800dd
+			public const int ListvKarname_TedadTrueR = 2131230941;
+			
+			// aapt resource value: 0x7f0800de
+			public const int ListvKarname_TedadTrueSD = 2131230942;
+			
+			// aapt resource value: 0x7f0800df
+			public const int ListvKarname_TedadTrueSefaat = 2131230943;
+			
+			// aapt resource value: 0x7f0800e0
+			public const int ListvKarname_TedadTrueSefat = 2131230944;
+			
+			// aapt resource value: 0x7f0800e1
+			public const int ListvKarname_TedadTrueSiasi = 2131230945;
+			
+			// aapt resource value: 0x7f0800e2
+			public const int ListvKarname_TedadTrueTarikh = 2131230946;
+			
+			// aapt resource value: 0x7f0800e3
+			public const int ListvKarname_TedadTrueTedadTrueEO = 2131230947;
+			
+			// aapt resource value: 0x7f0800e4
+			public const int ListvKarname_TedadTrueVajeGan = 2131230948;
+			
+			// aapt resource value: 0x7f0800e5
+			public const int ListvKarname_TedadTrueWeb = 2131230949;
+			
+			// aapt resource value: 0x7f0800e6
+			public const int ListvKarname_TedadTrueZaman = 2131230950;
+			
+			// aapt resource value: 0x7f0800e7
+			public const int ListvKarname_TedadTruewoRD = 2131230951;
+			
+			// aapt resource value: 0x7f0800e8
+			public const int ListvKarname_btnDelete = 2131230952;
+			
+			// aapt resource value: 0x7f0800e9
+			public const int SpinerMavadEmtehani = 2131230953;
 			
 			// aapt resource value: 0x7f080013
 			public const int SpinnerBakhsh = 2131230739;
@@ -143,6 +368,9 @@ namespace AzmonEstekhdami_teltavan.com {
 			// aapt resource value: 0x7f080033
 			public const int btnCancelSettings = 2131230771;
 			
+			// aapt resource value: 0x7f0800ea
+			public const int btnDelete = 2131230954;
+			
 			// aapt resource value: 0x7f080063
 			public const int btnDeleteKarnameh = 2131230819;
 			
@@ -172,6 +400,9 @@ namespace AzmonEstekhdami_teltavan.com {
 			
 			// aapt resource value: 0x7f0800a0
 			public const int btnStartAzmonBakhshBakhsh = 2131230880;
+			
+			// aapt resource value: 0x7f0800eb
+			public const int btnSuccessfulGoldVersion = 2131230955;
 			
 			// aapt resource value: 0x7f080002
 			public const int btnTitle1 = 2131230722;
@@ -304,6 +535,63 @@ namespace AzmonEstekhdami_teltavan.com {
 			
 			// aapt resource value: 0x7f080026
 			public const int txtvJavab = 2131230758;
+			
+			// aapt resource value: 0x7f0800ec
+			public const int txtvKarname_DarsadKolli = 2131230956;
+			
+			// aapt resource value: 0x7f0800ed
+			public const int txtvKarname_ModatZaman = 2131230957;
+			
+			// aapt resource value: 0x7f0800ee
+			public const int txtvKarname_TarikhAzmon = 2131230958;
+			
+			// aapt resource value: 0x7f0800ef
+			public const int txtvKarname_TedadFalse = 2131230959;
+			
+			// aapt resource value: 0x7f0800f0
+			public const int txtvKarname_TedadFalseArayeAdabi = 2131230960;
+			
+			// aapt resource value: 0x7f0800f1
+			public const int txtvKarname_TedadFalseEmla = 2131230961;
+			
+			// aapt resource value: 0x7f0800f2
+			public const int txtvKarname_TedadFalseGhaleb = 2131230962;
+			
+			// aapt resource value: 0x7f0800f3
+			public const int txtvKarname_TedadFalseGrammer = 2131230963;
+			
+			// aapt resource value: 0x7f0800f4
+			public const int txtvKarname_TedadFalseManiShr = 2131230964;
+			
+			// aapt resource value: 0x7f0800f5
+			public const int txtvKarname_TedadFalseTarikhAdabyat = 2131230965;
+			
+			// aapt resource value: 0x7f0800f6
+			public const int txtvKarname_TedadSoalat = 2131230966;
+			
+			// aapt resource value: 0x7f0800f7
+			public const int txtvKarname_TedadTrue = 2131230967;
+			
+			// aapt resource value: 0x7f0800f8
+			public const int txtvKarname_TedadTrueArayeAdabi = 2131230968;
+			
+			// aapt resource value: 0x7f0800f9
+			public const int txtvKarname_TedadTrueEmla = 2131230969;
+			
+			// aapt resource value: 0x7f0800fa
+			public const int txtvKarname_TedadTrueGhaleb = 2131230970;
+			
+			// aapt resource value: 0x7f0800fb
+			public const int txtvKarname_TedadTrueGrammer = 2131230971;
+			
+			// aapt resource value: 0x7f0800fc
+			public const int txtvKarname_TedadTrueManiShr = 2131230972;
+			
+			// aapt resource value: 0x7f0800fd
+			public const int txtvKarname_TedadTrueTarikhAdabyat = 2131230973;
+			
+			// aapt resource value: 0x7f0800fe
+			public const int txtvKarname_id = 2131230974;
 			
 			// aapt resource value: 0x7f08001b
 			public const int txtvMatnGozine1 = 2131230747;
@@ -618,6 +906,9 @@ namespace AzmonEstekhdami_teltavan.com {
 		
 		public class Layout {
 			
+			// aapt resource value: 0x7f03000f
+			public const int activity_main = 2130903055;
+			
 			// aapt resource value: 0x7f030000
 			public const int layAboutUs = 2130903040;
 			
@@ -632,6 +923,12 @@ namespace AzmonEstekhdami_teltavan.com {
 			
 			// aapt resource value: 0x7f030004
 			public const int layKarnameKolli = 2130903044;
+			
+			// aapt resource value: 0x7f030010
+			public const int Layout1 = 2130903056;
+			
+			// aapt resource value: 0x7f030011
+			public const int Layout_aboutus = 2130903057;
 			
 			// aapt resource value: 0x7f030005
 			public const int layRowKarnameh = 2130903045;
@@ -657,8 +954,35 @@ namespace AzmonEstekhdami_teltavan.com {
 			// aapt resource value: 0x7f03000c
 			public const int laySingleRowAzmon = 2130903052;
 			
+			// aapt resource value: 0x7f030012
+			public const int listviewKarname = 2130903058;
+			
+			// aapt resource value: 0x7f030013
+			public const int ListViewKarnameh_English = 2130903059;
+			
+			// aapt resource value: 0x7f030014
+			public const int ListViewKarnameh_EO = 2130903060;
+			
+			// aapt resource value: 0x7f030015
+			public const int ListViewKarnameh_Hoosh = 2130903061;
+			
+			// aapt resource value: 0x7f030016
+			public const int ListViewKarnameh_IT = 2130903062;
+			
+			// aapt resource value: 0x7f030017
+			public const int ListViewKarnameh_Maaref = 2130903063;
+			
+			// aapt resource value: 0x7f030018
+			public const int ListViewKarnameh_Riaziat = 2130903064;
+			
 			// aapt resource value: 0x7f03000d
 			public const int Main = 2130903053;
+			
+			// aapt resource value: 0x7f030019
+			public const int ScreenAmozesh = 2130903065;
+			
+			// aapt resource value: 0x7f03001a
+			public const int ShowKarnameh = 2130903066;
 			
 			// aapt resource value: 0x7f03000e
 			public const int TabLayout = 2130903054;

@@ -10,6 +10,7 @@ using Android.Widget;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using TestEstekhdamiApp;
 
 namespace AzmonEstekhdami_teltavan.com
 {

@@ -1,0 +1,71 @@
+using System;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Com.Android.Vending.Billing;
+using AzmonEstekhdami_teltavan.com;
+
+namespace Xamarin.InAppBilling
+{
+    /// <summary>
+    /// Binds the store's billing service and, once the store answers that billing is supported, hands out
+    /// the helper and raises OnConnected.
+    /// </summary>
+    public class InAppBillingServiceConnection : Java.Lang.Object, IServiceConnection
+    {
+        const string ServiceAction = "ir.cafebazaar.pardakht.InAppBillingService.BIND";
+        const string StorePackage = "com.farsitel.bazaar";
+        const string ServiceDescriptor = "com.android.vending.billing.IInAppBillingService";
+
+        Activity _activity;
+        string _publicKey;
+
+        public event EventHandler OnConnected;
+
+        public InAppBillingServiceConnection(Activity activity, string publicKey)
+        {
+            _activity = activity;
+            _publicKey = publicKey;
+        }
+
+        public IInAppBillingService Service { get; private set; }
+        public IInAppBillingHelper BillingHelper { get; private set; }
+
+        public void Connect()
+        {
+            var serviceIntent = new Intent(ServiceAction);
+            serviceIntent.SetPackage(StorePackage);
+            _activity.BindService(serviceIntent, this, Bind.AutoCreate);
+        }
+
+        public void OnServiceConnected(ComponentName name, IBinder service)
+        {
+            // The store runs its service in its own process on a device; here, as for a local service,
+            // the binder hands out the service itself.
+            Service = (IInAppBillingService)service.QueryLocalInterface(ServiceDescriptor);
+            if (Service.IsBillingSupported(InAppBillingHelper.ApiVersion, _activity.PackageName, ItemType.InApp) != BillingResult.OK)
+                return;
+            BillingHelper = new InAppBillingHelper(_activity, Service, _publicKey);
+            OnConnected?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void OnServiceDisconnected(ComponentName name)
+        {
+            Service = null;
+            BillingHelper = null;
+        }
+    }
+
+    public static class ItemType
+    {
+        public const string InApp = "inapp";
+    }
+
+    /// <summary>The store's response codes.</summary>
+    public static class BillingResult
+    {
+        public const int OK = 0;
+        public const int UserCancelled = 1;
+        public const int ItemNotOwned = 8;
+    }
+}
