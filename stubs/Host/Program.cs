@@ -1,6 +1,6 @@
 // Stand-in for the Android launcher and touch screen (not part of the app): boots the stand-in device with
 // the app's data folder, starts the activity marked MainLauncher = true, prints the screen and reads one tap
-// a line from standard input.
+// a line from standard input. The store app (stubs/Store) is installed.
 using System;
 using System.IO;
 using System.Linq;
@@ -9,6 +9,7 @@ using StandIn;
 var dataDir = args.FirstOrDefault() ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile),
     ".local", "share", "android-stand-in", Device.PackageName);
 Device.Boot(dataDir);
+Device.Install(new StandIn.Store.Store());
 Console.WriteLine("data folder: " + Device.DataDirectory);
 int toastsShown = 0, intentsShown = 0;
 
@@ -16,7 +17,7 @@ void Print()
 {
     foreach (var line in Device.Screen()) Console.WriteLine(line);
     foreach (var toast in Device.Toasts.Skip(toastsShown)) Console.WriteLine("toast: " + toast);
-    foreach (var (app, intent) in Device.SentIntents.Skip(intentsShown)) Console.WriteLine($"sent to {app}: {intent}");
+    foreach (var (app, intent) in Device.SentIntents.Skip(intentsShown)) Console.WriteLine($"sent to {app}: {intent.ToString().ReplaceLineEndings(" ")}");
     toastsShown = Device.Toasts.Count;
     intentsShown = Device.SentIntents.Count;
     Console.WriteLine("> taps: click ID [ROW] | check ID | select ID POS | back | start ACTIVITY | quit");

@@ -225,7 +225,7 @@ namespace StandIn
                 if (v.Parent is ListView list)
                     yield return $"  -- row {IndexIn(list, v)} of {IdName(list.Id)}";
                 var name = v.Id != -1 ? IdName(v.Id) : "#" + i;
-                if (v is TextView t) yield return $"  {name} [{v.GetType().Name}{(v is RadioButton { Checked: true } ? ", checked" : "")}] {t.Text}";
+                if (v is TextView t) yield return $"  {name} [{v.GetType().Name}{(v is RadioButton { Checked: true } ? ", checked" : "")}] {t.Text.ReplaceLineEndings(" ")}";
                 else if (v.Id != -1) yield return $"  {name} [{v.GetType().Name}]";
             }
         }
