@@ -56,17 +56,11 @@ namespace Xamarin.InAppBilling
         }
 
         /// <summary>
-        /// Reads the store's answer to the purchase request; the activity itself records a bought item.
+        /// The store's answer to the purchase flow comes back to the activity, which reads its result code
+        /// and records a bought item itself; the helper keeps nothing of it.
         /// </summary>
         public void HandleActivityResult(int requestCode, Result resultCode, Intent data)
         {
-            if (requestCode != PurchaseRequestCode || data == null)
-                return;
-            if (data.GetIntExtra("RESPONSE_CODE", BillingResult.OK) != BillingResult.OK)
-                return;
-            string purchaseData = data.GetStringExtra("INAPP_PURCHASE_DATA");
-            if (purchaseData != null)
-                Purchase.FromJson(purchaseData);
         }
 
         public IList<Purchase> GetPurchases(string itemType)
