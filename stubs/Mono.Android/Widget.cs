@@ -255,11 +255,13 @@ namespace Android.Widget
             {
                 adapter = value;
                 Dirty = true;
+                OnAdapterSet();
                 if (value != null) value.Changed += () => Dirty = true;
             }
         }
 
         public Java.Lang.Object GetItemAtPosition(int position) => adapter.GetItem(position);
+        internal virtual void OnAdapterSet() { }
     }
 
     /// <summary>Shows the selected item; reports a new selection through ItemSelected at the layout pass.</summary>
@@ -269,6 +271,13 @@ namespace Android.Widget
         public Spinner(Context context) : base(context) { }
         public int SelectedItemPosition { get; private set; }
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
+
+        /// <summary>A new adapter selects its first item, reported anew.</summary>
+        internal override void OnAdapterSet()
+        {
+            SelectedItemPosition = 0;
+            reported = -1;
+        }
 
         public void SetSelection(int position)
         {
