@@ -72,17 +72,24 @@ namespace Android.Runtime
         static readonly Dictionary<string, Assembly> jars = new();
         static long next = 0x1000;
 
+        // Objects are made on any thread (the billing helper's task makes bundles), as on Android.
         internal static IntPtr NewHandle(object javaObject)
         {
-            var h = new IntPtr(next += 8);
-            if (javaObject != null) { objects[h] = javaObject; handles[javaObject] = h; }
-            return h;
+            lock (objects)
+            {
+                var h = new IntPtr(next += 8);
+                if (javaObject != null) { objects[h] = javaObject; handles[javaObject] = h; }
+                return h;
+            }
         }
 
         internal static void AddPeer(IntPtr h, Java.Lang.Object peer)
         {
-            peers[h] = peer;
-            if (!objects.ContainsKey(h)) { objects[h] = peer; handles[peer] = h; }
+            lock (objects)
+            {
+                peers[h] = peer;
+                if (!objects.ContainsKey(h)) { objects[h] = peer; handles[peer] = h; }
+            }
         }
 
         /// <summary>The Java object that a handle names.</summary>
