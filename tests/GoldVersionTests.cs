@@ -36,8 +36,17 @@ namespace Tests
 
             Device.Start(Device.MainLauncher);
             Assert.Equal(ViewStates.Visible, Visibility(Resource.Id.btnSuccessfulGoldVersion));
+        }
+
+        [Fact]
+        public void TheGoldButtonSaysTheUpgradeIsDone()
+        {
+            var db = Database("dbGoldVersion.db");
+            db.CreateTable<tblGoldVersion>();
+            db.Insert(new tblGoldVersion { strBuy = "strBuyOk" });
+            Device.Start(Device.MainLauncher);
             Device.Click("btnSuccessfulGoldVersion");
-            Assert.Equal(Bought, Device.Toasts.Last());
+            Assert.Equal(Bought, Device.Toasts.Single());
         }
 
         [Fact]

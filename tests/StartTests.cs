@@ -1,3 +1,4 @@
+using System.Reflection;
 using AzmonEstekhdami_teltavan.com;
 using Android.Views;
 using Android.Widget;
@@ -16,11 +17,13 @@ namespace Tests
         };
 
         [Fact]
-        public void StartShowsTheButtonsInitialisesTheAdsAndShowsGoldOnceBought()
+        public void StartShowsTheButtonsInitialisesAdsAndBillingAndShowsGoldOnceBought()
         {
+            Device.Install(new StandIn.Store.Store());
             var main = Device.Start(Device.MainLauncher);
 
             Assert.IsType<MainActivity>(main);
+            Assert.NotNull(typeof(MainActivity).GetField("_billingHelper", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main));
             Assert.All(MainButtons, id => Assert.Equal(ViewStates.Visible, main.FindViewById<Button>(id).Visibility));
             Assert.Equal(ViewStates.Gone, main.FindViewById<Button>(Resource.Id.btnSuccessfulGoldVersion).Visibility);
             Assert.EndsWith("action_bar_bg.xml", main.ActionBar.Background.Name);
