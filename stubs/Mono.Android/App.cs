@@ -46,7 +46,6 @@ namespace Android.App
         public View ContentView { get; private set; }
         public ActionBar ActionBar { get; } = new ActionBar();
         public LayoutInflater LayoutInflater => new LayoutInflater(this);
-        public bool IsFinishing { get; private set; }
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
@@ -63,11 +62,7 @@ namespace Android.App
             OnActivityResult(requestCode, code, data);
         }
 
-        public void Finish()
-        {
-            IsFinishing = true;
-            Device.Finish(this);
-        }
+        public void Finish() => Device.Finish(this);
     }
 
     public class TabActivity : Activity
@@ -121,9 +116,7 @@ namespace Android.Content
 
     public sealed class ComponentName : Java.Lang.Object
     {
-        public ComponentName(string pkg, string cls) { PackageName = pkg; ClassName = cls; }
-        public string PackageName { get; }
-        public string ClassName { get; }
+        public ComponentName(string pkg, string cls) { }
     }
 
     public interface IServiceConnection : IJavaObject
@@ -155,7 +148,6 @@ namespace Android.Content
         public ActivityFlags Flags { get; private set; }
         public Bundle Extras { get; } = new Bundle();
 
-        public Intent SetAction(string action) { Action = action; return this; }
         public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
         public Intent SetType(string type) { Type = type; return this; }
         public Intent SetPackage(string packageName) { Package = packageName; return this; }
@@ -164,7 +156,6 @@ namespace Android.Content
         public Intent PutExtra(string name, int value) { Extras.PutInt(name, value); return this; }
         public Intent PutExtra(string name, IParcelable value) { Extras.PutParcelable(name, value); return this; }
         public string GetStringExtra(string name) => Extras.GetString(name);
-        public int GetIntExtra(string name, int defaultValue) => Extras.ContainsKey(name) ? Extras.GetInt(name) : defaultValue;
 
         public static Intent CreateChooser(Intent target, string title) =>
             new Intent(ActionChooser).PutExtra(ExtraIntent, target).PutExtra(ExtraTitle, title);

@@ -41,7 +41,6 @@ namespace StandIn
         /// <summary>Each intent handed to another app, with the app that took it.</summary>
         public static List<(string App, Intent Intent)> SentIntents { get; } = new();
         public static Activity Top => stack.LastOrDefault();
-        public static IReadOnlyList<Activity> Activities => stack;
 
         static Assembly FindApp()
         {

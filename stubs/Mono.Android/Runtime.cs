@@ -252,8 +252,7 @@ namespace Java.Interop
 
     public static class TypeManager
     {
-        static readonly List<string> packages = new();
-        public static void RegisterPackages(string[] packages, Converter<string, Type>[] lookups) => TypeManager.packages.AddRange(packages);
+        public static void RegisterPackages(string[] packages, Converter<string, Type>[] lookups) { }
 
         public static string LookupTypeMapping(string[] mappings, string javaType) =>
             mappings.FirstOrDefault(m => m.StartsWith(javaType + ":"))?.Substring(javaType.Length + 1);

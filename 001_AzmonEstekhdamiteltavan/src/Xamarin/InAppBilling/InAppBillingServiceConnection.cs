@@ -28,7 +28,6 @@ namespace Xamarin.InAppBilling
             _publicKey = publicKey;
         }
 
-        public IInAppBillingService Service { get; private set; }
         public IInAppBillingHelper BillingHelper { get; private set; }
 
         public void Connect()
@@ -42,16 +41,15 @@ namespace Xamarin.InAppBilling
         {
             // The store runs its service in its own process on a device; here, as for a local service,
             // the binder hands out the service itself.
-            Service = (IInAppBillingService)service.QueryLocalInterface(ServiceDescriptor);
-            if (Service.IsBillingSupported(InAppBillingHelper.ApiVersion, _activity.PackageName, ItemType.InApp) != BillingResult.OK)
+            var billingService = (IInAppBillingService)service.QueryLocalInterface(ServiceDescriptor);
+            if (billingService.IsBillingSupported(InAppBillingHelper.ApiVersion, _activity.PackageName, ItemType.InApp) != BillingResult.OK)
                 return;
-            BillingHelper = new InAppBillingHelper(_activity, Service, _publicKey);
+            BillingHelper = new InAppBillingHelper(_activity, billingService, _publicKey);
             OnConnected?.Invoke(this, EventArgs.Empty);
         }
 
         public void OnServiceDisconnected(ComponentName name)
         {
-            Service = null;
             BillingHelper = null;
         }
     }
@@ -61,11 +59,9 @@ namespace Xamarin.InAppBilling
         public const string InApp = "inapp";
     }
 
-    /// <summary>The store's response codes.</summary>
+    /// <summary>The store's response code for success.</summary>
     public static class BillingResult
     {
         public const int OK = 0;
-        public const int UserCancelled = 1;
-        public const int ItemNotOwned = 8;
     }
 }

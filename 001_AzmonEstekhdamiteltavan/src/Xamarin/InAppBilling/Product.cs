@@ -6,10 +6,6 @@ namespace Xamarin.InAppBilling
     public class Product
     {
         public string ProductId { get; set; }
-        public string Type { get; set; }
-        public string Price { get; set; }
-        public string Title { get; set; }
-        public string Description { get; set; }
 
         public static Product FromJson(string json)
         {

@@ -5,12 +5,7 @@ namespace Xamarin.InAppBilling
     /// <summary>A purchase as the store's purchase data describes it.</summary>
     public class Purchase
     {
-        public string OrderId { get; set; }
-        public string PackageName { get; set; }
         public string ProductId { get; set; }
-        public long PurchaseTime { get; set; }
-        public int PurchaseState { get; set; }
-        public string DeveloperPayload { get; set; }
         public string PurchaseToken { get; set; }
 
         public static Purchase FromJson(string json)
