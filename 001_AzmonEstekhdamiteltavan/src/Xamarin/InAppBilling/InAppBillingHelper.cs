@@ -19,13 +19,11 @@ namespace Xamarin.InAppBilling
 
         Activity _activity;
         IInAppBillingService _service;
-        string _publicKey;
 
-        public InAppBillingHelper(Activity activity, IInAppBillingService service, string publicKey)
+        public InAppBillingHelper(Activity activity, IInAppBillingService service)
         {
             _activity = activity;
             _service = service;
-            _publicKey = publicKey;
         }
 
         public Task<IList<Product>> QueryInventoryAsync(IList<string> skuList, string itemType)

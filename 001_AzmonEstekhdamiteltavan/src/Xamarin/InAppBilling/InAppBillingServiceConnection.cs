@@ -9,7 +9,8 @@ namespace Xamarin.InAppBilling
 {
     /// <summary>
     /// Binds the store's billing service and, once the store answers that billing is supported, hands out
-    /// the helper and raises OnConnected.
+    /// the helper and raises OnConnected. The public key is kept as given; no purchase is checked against it
+    /// here, and none passes without the store's answer.
     /// </summary>
     public class InAppBillingServiceConnection : Java.Lang.Object, IServiceConnection
     {
@@ -44,7 +45,7 @@ namespace Xamarin.InAppBilling
             var billingService = (IInAppBillingService)service.QueryLocalInterface(ServiceDescriptor);
             if (billingService.IsBillingSupported(InAppBillingHelper.ApiVersion, _activity.PackageName, ItemType.InApp) != BillingResult.OK)
                 return;
-            BillingHelper = new InAppBillingHelper(_activity, billingService, _publicKey);
+            BillingHelper = new InAppBillingHelper(_activity, billingService);
             OnConnected?.Invoke(this, EventArgs.Empty);
         }
 
