@@ -323,10 +323,9 @@ namespace Android.Widget
             internal TabSpec(string tag) { Tag = tag; }
             public string Tag { get; }
             internal string Label;
-            internal Drawable Icon;
             internal Intent Content;
             internal Android.App.Activity Activity;
-            public TabSpec SetIndicator(string label, Drawable icon) { Label = label; Icon = icon; return this; }
+            public TabSpec SetIndicator(string label, Drawable icon) { Label = label; return this; }
             public TabSpec SetContent(Intent intent) { Content = intent; return this; }
         }
 
