@@ -45,6 +45,9 @@ namespace Tests
             Device.Start(Device.MainLauncher);
             Device.Click("btnAboutUs");
             Assert.Contains(Device.VisibleViews().OfType<TextView>(), v => v.Text.StartsWith("www.teltavan.com"));
+            Device.VisibleViews().OfType<TextView>().First(v => v.Text.StartsWith("www.teltavan.com")).PerformClick();
+            var (web, site) = Device.SentIntents.Last();
+            Assert.Equal(("browser", Intent.ActionView, "http://www.teltavan.com/"), (web, site.Action, site.Data.ToString()));
 
             var (app, share) = Tap("اشتراک گذاری", "اشتراک گذاری");
             Assert.Equal("chooser", app);

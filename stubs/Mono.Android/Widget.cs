@@ -144,10 +144,20 @@ namespace Android.Widget
         public Color CurrentTextColor { get; private set; }
         public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
 
+        string link;
+
         public Java.Lang.ICharSequence TextFormatted
         {
             get => new Java.Lang.String(Text);
-            set => Text = value?.ToString();
+            set { Text = value?.ToString(); link = (value as Android.Text.Html.Spanned)?.Url; }
+        }
+
+        /// <summary>With LinkMovementMethod, a tap on a link opens its URL, as on Android.</summary>
+        public override bool PerformClick()
+        {
+            if (link == null || MovementMethod is not Android.Text.Method.LinkMovementMethod) return base.PerformClick();
+            Context.StartActivity(new Intent(Intent.ActionView).SetData(Android.Net.Uri.Parse(link)));
+            return true;
         }
 
         public void SetTextColor(Color color) => CurrentTextColor = color;
@@ -392,14 +402,23 @@ namespace Android.Text
 
     public static class Html
     {
-        sealed class Spanned : Java.Lang.Object, ISpanned
+        internal sealed class Spanned : Java.Lang.Object, ISpanned
         {
             internal string Text;
+            /// <summary>The href of the text's link, if it has one.</summary>
+            internal string Url;
             public override string ToString() => Text;
         }
 
-        public static ISpanned FromHtml(string source) =>
-            new Spanned { Text = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(source, "<[^>]*>", "")) };
+        public static ISpanned FromHtml(string source)
+        {
+            var href = System.Text.RegularExpressions.Regex.Match(source, "<a\\s[^>]*href=\"([^\"]*)\"");
+            return new Spanned
+            {
+                Text = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(source, "<[^>]*>", "")),
+                Url = href.Success ? System.Net.WebUtility.HtmlDecode(href.Groups[1].Value) : null,
+            };
+        }
     }
 }
 
