@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Android.Views;
 using Android.Widget;
@@ -74,6 +75,33 @@ namespace Tests
             Device.Select("SpinerMavadEmtehani", 6);
             Device.Click("BtnShowKarnameh");
             Assert.Equal(ViewStates.Gone, List.Visibility);
+        }
+
+        /// <summary>On scroll the list hands a row's view back to the adapter to show another card.</summary>
+        [Fact]
+        public void ARecycledRowShowsItsDeleteButtonAndOneTapDeletesOneCard()
+        {
+            var db = Database("Karnameh.db");
+            var subjects = new[] { typeof(tblKarnamehAdabyat), typeof(tblKarnamehMaaref), typeof(tblKarnamehIT),
+                typeof(tblKarnamehEnglish), typeof(tblKarnamehEO), typeof(tblKarnamehRyazi), typeof(tblKarnamehHosh) };
+            OpenReportCards();
+            for (int position = 0; position < subjects.Length; position++)
+            {
+                db.CreateTable(subjects[position]);
+                db.Insert(Activator.CreateInstance(subjects[position]));
+                db.Insert(Activator.CreateInstance(subjects[position]));
+                string button = position == 0 ? "btnDelete" : "ListvKarname_btnDelete";
+                Device.Select("SpinerMavadEmtehani", position);
+                Device.Click("BtnShowKarnameh");
+                Device.Click(button, 0);
+                List.Adapter.GetView(1, List.GetChildAt(0), List);
+                int toasts = Device.Toasts.Count;
+
+                Device.Click(button, 0);
+
+                Assert.Equal(new[] { "Delete Successfuly ..." }, Device.Toasts.Skip(toasts));
+                Assert.Equal(0, db.ExecuteScalar<int>("select count(*) from " + db.GetMapping(subjects[position]).TableName));
+            }
         }
     }
 }

@@ -96,14 +96,17 @@ namespace AzmonEstekhdami_teltavan.com
             txtvKarname_TedadFalseGhaleb.Text = mItems[position].TedadFalseGhaleb.ToString();
 
             Button btnDeleteRow = row.FindViewById<Button>(Resource.Id.btnDelete);
-            btnDeleteRow.Click += delegate
+            // A recycled row may still hide the button of a card deleted before.
+            btnDeleteRow.Visibility = ViewStates.Visible;
+            // A recycled row keeps the handler it was given when it was inflated.
+            if (convertView == null) btnDeleteRow.Click += delegate
             {
                 try
                 {
                     // instanciate database
                     string folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
                     string path = Path.Combine((string)folder, "Karnameh.db");
-                    var db = new SQLiteConnection(path);
+                    using var db = new SQLiteConnection(path);
                     var itemToDelete = db.Get<tblKarnamehAdabyat>(int.Parse(txtvId.Text));
                     db.Delete(itemToDelete);
                     Toast.MakeText(mContext, "Delete Successfuly ...", ToastLength.Short).Show();
@@ -112,6 +115,7 @@ namespace AzmonEstekhdami_teltavan.com
                 }
                 catch (System.Exception ex)
                 {
+                    Toast.MakeText(mContext, "Delete Failed ...", ToastLength.Short).Show();
                 }
             };
 

@@ -98,17 +98,20 @@ namespace AzmonEstekhdami_teltavan.com
 			txtTedadFalseET.Text = mItems[position].TedadFalseET.ToString();
 
 			Button btnDelete = row.FindViewById<Button>(Resource.Id.ListvKarname_btnDelete);
+			// A recycled row may still hide the button of a card deleted before.
+			btnDelete.Visibility = ViewStates.Visible;
 			// The record to delete is taken from txtvId's text at click time, not from position,
 			// so it follows the item last bound to this row.
-			btnDelete.Click += (param0, param1) =>
+			// A recycled row keeps the handler it was given when it was inflated.
+			if (convertView == null) btnDelete.Click += (param0, param1) =>
 			{
 				try
 				{
 					// Must name the same database file where the result sheets are stored.
 					String dbPath2 = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "Karnameh.db");
-					var dbConnection2 = new SQLiteConnection(dbPath2);
+					using var dbConnection2 = new SQLiteConnection(dbPath2);
 					// A non-numeric Id makes int.Parse throw. A missing primary key makes Get
-					// throw. Either one skips the toast and leaves the button visible.
+					// throw. Either one shows the failure toast and leaves the button visible.
 					var LostItem = dbConnection2.Get<tblKarnamehEO>(int.Parse(txtvId.Text));
 					dbConnection2.Delete(LostItem);
 					Toast.MakeText(mContext, "Delete Successfuly ...", ToastLength.Short).Show();
@@ -119,7 +122,7 @@ namespace AzmonEstekhdami_teltavan.com
 				}
 				catch (Exception)
 				{
-					
+					Toast.MakeText(mContext, "Delete Failed ...", ToastLength.Short).Show();
 				}
 			};
 

@@ -97,19 +97,22 @@ namespace AzmonEstekhdami_teltavan.com
 			txtTedadFalseJomel.Text = mItems[position].TedadFalseJomelat.ToString();
 
 			Button btnDelete = row.FindViewById<Button>(Resource.Id.ListvKarname_btnDelete);
+			// A recycled row may still hide the button of a card deleted before.
+			btnDelete.Visibility = ViewStates.Visible;
 			// The record to delete is taken from txtvId's text when the button is clicked, not
 			// from position, so it follows whichever item was last bound to this row.
-			btnDelete.Click += (param0, param1) =>
+			// A recycled row keeps the handler it was given when it was inflated.
+			if (convertView == null) btnDelete.Click += (param0, param1) =>
 			{
 				try
 				{
 					// The path must match the database file where the result sheets are stored
 					// (Karnameh.db in the personal folder). Otherwise Get finds no record.
 					String dbPath2 = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "Karnameh.db");
-					var dbConnection2 = new SQLiteConnection(dbPath2);
+					using var dbConnection2 = new SQLiteConnection(dbPath2);
 					// If the Id text is not numeric, int.Parse throws. If no row has that primary
-					// key, Get throws. Either way the catch below is reached, no toast is shown
-					// and the button stays visible.
+					// key, Get throws. Either way the catch below shows the failure
+					// toast and the button stays visible.
 					var LostItem = dbConnection2.Get<tblKarnamehEnglish>(int.Parse(txtvId.Text));
 					dbConnection2.Delete(LostItem);
 					Toast.MakeText(mContext, "Delete Successfuly ...", ToastLength.Short).Show();
@@ -120,7 +123,7 @@ namespace AzmonEstekhdami_teltavan.com
 				}
 				catch (Exception)
 				{
-					
+					Toast.MakeText(mContext, "Delete Failed ...", ToastLength.Short).Show();
 				}
 			};
 

@@ -66,16 +66,19 @@ namespace AzmonEstekhdami_teltavan.com
 			// 50.50.
 			txtKolliDarsad.Text = mItems[position].DarsadKolli.ToString("F");
 			Button btnDelete = row.FindViewById<Button>(Resource.Id.ListvKarname_btnDelete);
+			// A recycled row may still hide the button of a card deleted before.
+			btnDelete.Visibility = ViewStates.Visible;
 			// The Id is read from txtvId at click time, so it matches the item last bound to this
 			// row.
-			btnDelete.Click += (param0, param1) =>
+			// A recycled row keeps the handler it was given when it was inflated.
+			if (convertView == null) btnDelete.Click += (param0, param1) =>
 			{
 				try
 				{
 					String dbPath2 = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "Karnameh.db");
-					var dbConnection2 = new SQLiteConnection(dbPath2);
-					// A non-numeric Id or a missing record throws here. The catch then skips the
-					// toast and the hiding of the button.
+					using var dbConnection2 = new SQLiteConnection(dbPath2);
+					// A non-numeric Id or a missing record throws here. The catch then shows the
+					// failure toast and skips the hiding of the button.
 					var LostItem = dbConnection2.Get<tblKarnamehHosh>(int.Parse(txtvId.Text));
 					dbConnection2.Delete(LostItem);
 					Toast.MakeText(mContext, "Delete Successfuly ...", ToastLength.Short).Show();
@@ -85,7 +88,7 @@ namespace AzmonEstekhdami_teltavan.com
 				}
 				catch (Exception)
 				{
-					
+					Toast.MakeText(mContext, "Delete Failed ...", ToastLength.Short).Show();
 				}
 			};
 
