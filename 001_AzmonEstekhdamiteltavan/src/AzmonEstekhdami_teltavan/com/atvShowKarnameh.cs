@@ -76,9 +76,9 @@ namespace AzmonEstekhdami_teltavan.com
                     // Karnameh.db must already be there under that exact name; the results
                     // themselves are written to this file by other screens.
                     string docPath = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "Karnameh.db");
-                    // A new connection is opened on every press and is not disposed in this
-                    // handler.
-                    var db = new SQLite.SQLiteConnection(docPath);
+                    // A new connection is opened on every press and closed when this try block
+                    // ends.
+                    using var db = new SQLite.SQLiteConnection(docPath);
                     // A null or unknown subject matches no case, so the press leaves the current
                     // title and list untouched.
                     switch (strMavadEmtehani)
