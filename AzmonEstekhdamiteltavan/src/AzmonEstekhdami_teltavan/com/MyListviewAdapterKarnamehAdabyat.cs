@@ -105,13 +105,12 @@ namespace AzmonEstekhdami_teltavan.com
                 {
                     // instanciate database
                     string folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-                    string path = Path.Combine((string)folder, "Karnameh.db");
+                    string path = Path.Combine(folder, "Karnameh.db");
                     using var db = new SQLiteConnection(path);
                     var itemToDelete = db.Get<tblKarnamehAdabyat>(int.Parse(txtvId.Text));
                     db.Delete(itemToDelete);
                     Toast.MakeText(mContext, "Delete Successfuly ...", ToastLength.Short).Show();
-                    Button btnDeleteRow2 = row.FindViewById<Button>(Resource.Id.btnDelete);
-                    btnDeleteRow2.Visibility = ViewStates.Gone;
+                    btnDeleteRow.Visibility = ViewStates.Gone;
                 }
                 catch (System.Exception ex)
                 {

@@ -103,22 +103,21 @@ namespace AzmonEstekhdami_teltavan.com
 			// The record to delete is taken from txtvId's text at click time, not from position,
 			// so it follows the item last bound to this row.
 			// A recycled row keeps the handler it was given when it was inflated.
-			if (convertView == null) btnDelete.Click += (param0, param1) =>
+			if (convertView == null) btnDelete.Click += (sender, e) =>
 			{
 				try
 				{
 					// Must name the same database file where the result sheets are stored.
-					String dbPath2 = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "Karnameh.db");
-					using var dbConnection2 = new SQLiteConnection(dbPath2);
+					String dbPath = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "Karnameh.db");
+					using var dbConnection = new SQLiteConnection(dbPath);
 					// A non-numeric Id makes int.Parse throw. A missing primary key makes Get
 					// throw. Either one shows the failure toast and leaves the button visible.
-					var LostItem = dbConnection2.Get<tblKarnamehEO>(int.Parse(txtvId.Text));
-					dbConnection2.Delete(LostItem);
+					var itemToDelete = dbConnection.Get<tblKarnamehEO>(int.Parse(txtvId.Text));
+					dbConnection.Delete(itemToDelete);
 					Toast.MakeText(mContext, "Delete Successfuly ...", ToastLength.Short).Show();
 					// Only the button is hidden. The item remains in mItems and its row stays in
 					// the list.
-					Button btnDelete2 = row.FindViewById<Button>(Resource.Id.ListvKarname_btnDelete);
-					btnDelete2.Visibility = ViewStates.Gone; 
+					btnDelete.Visibility = ViewStates.Gone; 
 				}
 				catch (Exception)
 				{

@@ -102,24 +102,23 @@ namespace AzmonEstekhdami_teltavan.com
 			// The record to delete is taken from txtvId's text when the button is clicked, not
 			// from position, so it follows whichever item was last bound to this row.
 			// A recycled row keeps the handler it was given when it was inflated.
-			if (convertView == null) btnDelete.Click += (param0, param1) =>
+			if (convertView == null) btnDelete.Click += (sender, e) =>
 			{
 				try
 				{
 					// The path must match the database file where the result sheets are stored
 					// (Karnameh.db in the personal folder). Otherwise Get finds no record.
-					String dbPath2 = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "Karnameh.db");
-					using var dbConnection2 = new SQLiteConnection(dbPath2);
+					String dbPath = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "Karnameh.db");
+					using var dbConnection = new SQLiteConnection(dbPath);
 					// If the Id text is not numeric, int.Parse throws. If no row has that primary
 					// key, Get throws. Either way the catch below shows the failure
 					// toast and the button stays visible.
-					var LostItem = dbConnection2.Get<tblKarnamehEnglish>(int.Parse(txtvId.Text));
-					dbConnection2.Delete(LostItem);
+					var itemToDelete = dbConnection.Get<tblKarnamehEnglish>(int.Parse(txtvId.Text));
+					dbConnection.Delete(itemToDelete);
 					Toast.MakeText(mContext, "Delete Successfuly ...", ToastLength.Short).Show();
 					// Only the button is hidden. The item stays in mItems and its row stays in the
 					// list until the adapter gets a new list.
-					Button btnDelete2 = row.FindViewById<Button>(Resource.Id.ListvKarname_btnDelete);
-					btnDelete2.Visibility = ViewStates.Gone; 
+					btnDelete.Visibility = ViewStates.Gone; 
 				}
 				catch (Exception)
 				{

@@ -71,20 +71,19 @@ namespace AzmonEstekhdami_teltavan.com
 			// The Id is read from txtvId at click time, so it matches the item last bound to this
 			// row.
 			// A recycled row keeps the handler it was given when it was inflated.
-			if (convertView == null) btnDelete.Click += (param0, param1) =>
+			if (convertView == null) btnDelete.Click += (sender, e) =>
 			{
 				try
 				{
-					String dbPath2 = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "Karnameh.db");
-					using var dbConnection2 = new SQLiteConnection(dbPath2);
+					String dbPath = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "Karnameh.db");
+					using var dbConnection = new SQLiteConnection(dbPath);
 					// A non-numeric Id or a missing record throws here. The catch then shows the
 					// failure toast and skips the hiding of the button.
-					var LostItem = dbConnection2.Get<tblKarnamehHosh>(int.Parse(txtvId.Text));
-					dbConnection2.Delete(LostItem);
+					var itemToDelete = dbConnection.Get<tblKarnamehHosh>(int.Parse(txtvId.Text));
+					dbConnection.Delete(itemToDelete);
 					Toast.MakeText(mContext, "Delete Successfuly ...", ToastLength.Short).Show();
-					Button btnDelete2 = row.FindViewById<Button>(Resource.Id.ListvKarname_btnDelete);
 					// The item stays in mItems and its row stays in the list.
-					btnDelete2.Visibility = ViewStates.Gone; 
+					btnDelete.Visibility = ViewStates.Gone; 
 				}
 				catch (Exception)
 				{
