@@ -27,7 +27,7 @@ namespace AzmonEstekhdami_teltavan.com
         /// Only the literature branch stores its list in this field; the other subjects build local
         /// lists that live only as long as their adapter.
         /// </summary>
-        List<tblKarnamehAdabyat> mItemstblTest;
+        List<tblKarnamehAdabyat> mItemstblAdabyat;
         /// <summary>
         /// Holds the spinner's current text, and the button's switch matches it against the Persian
         /// labels. Stays null until the spinner reports a selection.
@@ -38,8 +38,8 @@ namespace AzmonEstekhdami_teltavan.com
             base.OnCreate(bundle);
             SetContentView(Resource.Layout.ShowKarnameh);
 
-            var actionbarbadgedrawable = this.Resources.GetDrawable(Resource.Drawable.background_actionbar);
-            ActionBar.SetBackgroundDrawable(actionbarbadgedrawable);
+            var actionbarBackground = this.Resources.GetDrawable(Resource.Drawable.background_actionbar);
+            ActionBar.SetBackgroundDrawable(actionbarBackground);
 
             #region Spinner Mavad Emtehani
             // The order and exact spelling of these labels must match the case labels in the
@@ -91,7 +91,7 @@ namespace AzmonEstekhdami_teltavan.com
                             mListView.DestroyDrawingCache();
                             mListView.Visibility = ViewStates.Gone;
                             #region Gozaresh Adabyat
-                            mItemstblTest = new List<tblKarnamehAdabyat>();
+                            mItemstblAdabyat = new List<tblKarnamehAdabyat>();
 
                             // Table<T>() reads every row of the table mapped to this type. An
                             // empty table gives an empty list, and the title is still shown above
@@ -100,7 +100,7 @@ namespace AzmonEstekhdami_teltavan.com
                             {
                                 // Each row is copied field by field into a new object. A column
                                 // added to the model is not shown unless it is also added here.
-                                mItemstblTest.Add(new tblKarnamehAdabyat()
+                                mItemstblAdabyat.Add(new tblKarnamehAdabyat()
                                 {
                                     Id = t.Id,
                                     ModatZaman = t.ModatZaman,
@@ -125,8 +125,8 @@ namespace AzmonEstekhdami_teltavan.com
                             }
                             // Replacing the adapter drops the previous subject's rows, so
                             // switching subjects never mixes results from two tables.
-                            var Ltest = new MyListviewAdapterKarnamehAdabyat(this, mItemstblTest);
-                            mListView.Adapter = Ltest;
+                            var LAdabyat = new MyListviewAdapterKarnamehAdabyat(this, mItemstblAdabyat);
+                            mListView.Adapter = LAdabyat;
                             mListView.Visibility = ViewStates.Visible;
                             txtvTitelKarnameh.Visibility = ViewStates.Visible;
                             #endregion
