@@ -79,16 +79,16 @@ namespace AzmonEstekhdami_teltavan.com
 				// orientation is vertical, which is set before SetContentView lays them out.
 				LinearLayout layout = new LinearLayout(this);
 				TextView textinside = new TextView(this);
-				Button btnTestshare = new Button(this);
+				Button btnShare = new Button(this);
 				textinside.Text = "معرفی آزمون مجازی استخدامی به دوستان خود: \r\n ";
-				btnTestshare.Text = "اشتراک گذاری ";
+				btnShare.Text = "اشتراک گذاری ";
 				textinside.SetTextColor(Color.ParseColor("#FFFFFFFF"));
-				Drawable d1Students = this.Resources.GetDrawable(Resource.Drawable.Button_Gold);
-				btnTestshare.SetBackgroundDrawable(d1Students);
-				btnTestshare.Click += btnTestshare_Click;
+				Drawable goldBackground = this.Resources.GetDrawable(Resource.Drawable.Button_Gold);
+				btnShare.SetBackgroundDrawable(goldBackground);
+				btnShare.Click += btnShare_Click;
 
 				layout.AddView(textinside);
-				layout.AddView(btnTestshare);
+				layout.AddView(btnShare);
 				layout.Orientation = Orientation.Vertical;
 
 				SetContentView(layout);
@@ -100,7 +100,7 @@ namespace AzmonEstekhdami_teltavan.com
 
 			}
 
-			private void btnTestshare_Click(object sender, EventArgs e)
+			private void btnShare_Click(object sender, EventArgs e)
 			{
 				try
 				{
@@ -128,16 +128,16 @@ namespace AzmonEstekhdami_teltavan.com
 
 				LinearLayout layout = new LinearLayout(this);
 				TextView textinside = new TextView(this);
-				Button btnTestshare = new Button(this);
+				Button btnOtherApps = new Button(this);
 				textinside.Text = "از سایر برنامه های ما دیدن فرمایید: \r\n ";
-				btnTestshare.Text = "سایر برنامه ها ";
+				btnOtherApps.Text = "سایر برنامه ها ";
 				textinside.SetTextColor(Color.ParseColor("#FFFFFFFF"));
-				Drawable d1Students = this.Resources.GetDrawable(Resource.Drawable.Button_Gold);
-				btnTestshare.SetBackgroundDrawable(d1Students);
-				btnTestshare.Click += btnTestOthersApp_Click;
+				Drawable goldBackground = this.Resources.GetDrawable(Resource.Drawable.Button_Gold);
+				btnOtherApps.SetBackgroundDrawable(goldBackground);
+				btnOtherApps.Click += btnOtherApps_Click;
 
 				layout.AddView(textinside);
-				layout.AddView(btnTestshare);
+				layout.AddView(btnOtherApps);
 				layout.Orientation = Orientation.Vertical;
 
 				SetContentView(layout);
@@ -152,7 +152,7 @@ namespace AzmonEstekhdami_teltavan.com
 
 
 
-			private void btnTestOthersApp_Click(object sender, EventArgs e)
+			private void btnOtherApps_Click(object sender, EventArgs e)
 			{
 				try
 				{
@@ -188,23 +188,23 @@ namespace AzmonEstekhdami_teltavan.com
 				TextView textinside = new TextView(this);
 				TextView textinsidelink = new TextView(this);
 				TextView textinsidefake = new TextView(this);
-				Button btnTest = new Button(this);
+				Button btnRate = new Button(this);
 				textinside.Text = "طراح و تولید کننده نرم افزار: وبسایت آزمون مجازی \r\n \r\n ایمیل: info@teltavan.com  \r\n \r\n آدرس سایت: ";
 				textinsidelink.TextFormatted = Html.FromHtml("<a href=\"http://www.teltavan.com/\">www.teltavan.com</a>  ");
 				// Without LinkMovementMethod the anchor still renders but taps on it do nothing.
 				textinsidelink.MovementMethod = Android.Text.Method.LinkMovementMethod.Instance;
 				textinsidefake.Text = "";
-				btnTest.Text = "امتیاز دهی به نرم افزار ";
+				btnRate.Text = "امتیاز دهی به نرم افزار ";
 				textinside.SetTextColor(Color.ParseColor("#FFFFFFFF"));
 				textinsidelink.SetTextColor(Color.ParseColor("#FFFFFFFF"));
-				Drawable d1Students = this.Resources.GetDrawable(Resource.Drawable.Button_Gold);
-				btnTest.SetBackgroundDrawable(d1Students);
-				btnTest.Click += btnTest_Click;
+				Drawable goldBackground = this.Resources.GetDrawable(Resource.Drawable.Button_Gold);
+				btnRate.SetBackgroundDrawable(goldBackground);
+				btnRate.Click += btnRate_Click;
 
 				layout.AddView(textinside);
 				layout.AddView(textinsidelink);
 				layout.AddView(textinsidefake);
-				layout.AddView(btnTest);
+				layout.AddView(btnRate);
 				layout.Orientation = Orientation.Vertical;
 
 				SetContentView(layout);
@@ -216,7 +216,7 @@ namespace AzmonEstekhdami_teltavan.com
 
 			}
 
-			private void btnTest_Click(object sender, EventArgs e)
+			private void btnRate_Click(object sender, EventArgs e)
 			{
 				try
 				{
